@@ -476,7 +476,7 @@ namespace タイマーくん
             _balloon_push(info, status, err);
             string msg = (err == "")
                 ? string.Format("{0} {1}[{2}]:{3}\r\n", DateTime.Now.ToString("HH:mm:ss"), info.Name, info.デバイスID, status)
-                : string.Format("{0} NG:{1}[{2}]:{3})\r\n", DateTime.Now.ToString("HH:mm:ss"), info.Name, info.デバイスID, err);
+                : string.Format("{0} NG:{1}[{2}]:{3}\r\n", DateTime.Now.ToString("HH:mm:ss"), info.Name, info.デバイスID, err);
             del_append_log f = new del_append_log(_append_log);
             object[] val = { err, msg };
             // Called from the control thread, so the log append is run on the UI thread. Invoke
