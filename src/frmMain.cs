@@ -299,7 +299,8 @@ namespace タイマーくん
             {
                 DateTime now = DateTime.Now;
                 redraw = false;
-                foreach (TimerInfo info in _timer_infos)
+                // A copy is walked, so the UI thread may add or remove timers meanwhile.
+                foreach (TimerInfo info in _timer_infos.ToArray())
                 {
                     //  リピート指定がある場合はすぐに判定して制御時刻を進める
                     if (_timer_forward(info, last))
