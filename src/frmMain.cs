@@ -474,7 +474,7 @@ namespace タイマーくん
         // ****************************************
         private void _log_push(TimerInfo info, string status, string err)
         {
-            _balloon_push(info, status, err);
+            this.Invoke(new Action(() => _balloon_push(info, status, err)));
             string msg = (err == "")
                 ? string.Format("{0} {1}[{2}]:{3}\r\n", DateTime.Now.ToString("HH:mm:ss"), info.Name, info.デバイスID, status)
                 : string.Format("{0} NG:{1}[{2}]:{3}\r\n", DateTime.Now.ToString("HH:mm:ss"), info.Name, info.デバイスID, err);
