@@ -47,6 +47,9 @@ namespace タイマーくん.Tests
                 Assert.True(item.Checked);
                 app.Add(new TimerInfo { Name = "b1", ControlTime = DateTime.Now.AddSeconds(1) });
                 Assert.True(App.Wait(() => icon.BalloonTipTitle == "b1"));
+                // Mono draws a balloon only when the window's own thread made it.
+                Form balloon = Application.OpenForms.Cast<Form>().Single(f => f.Visible && f.Text.Contains("b1[00]:Set"));
+                Assert.False(balloon.InvokeRequired);
 
                 app.Click("mnuBalloon_Click");
                 Assert.False(item.Checked);
