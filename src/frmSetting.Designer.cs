@@ -31,7 +31,7 @@ namespace タイマーくん
             this.lblName = new System.Windows.Forms.Label();
             this.txtName = new System.Windows.Forms.TextBox();
             this.lblId = new System.Windows.Forms.Label();
-            this.numId = new System.Windows.Forms.NumericUpDown();
+            this.cmbId = new System.Windows.Forms.ComboBox();
             this.lblControl = new System.Windows.Forms.Label();
             this.cmbControl = new System.Windows.Forms.ComboBox();
             this.lblTime = new System.Windows.Forms.Label();
@@ -47,12 +47,10 @@ namespace タイマーくん
             this.chkFri = new System.Windows.Forms.CheckBox();
             this.chkSat = new System.Windows.Forms.CheckBox();
             this.lblSpan = new System.Windows.Forms.Label();
-            this.numSpan = new System.Windows.Forms.NumericUpDown();
+            this.txtSpan = new System.Windows.Forms.TextBox();
             this.cmbUnit = new System.Windows.Forms.ComboBox();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
-            ((System.ComponentModel.ISupportInitialize)(this.numId)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numSpan)).BeginInit();
             this.SuspendLayout();
             // 
             // lblName
@@ -80,18 +78,13 @@ namespace タイマーくん
             this.lblId.Size = new System.Drawing.Size(84, 18);
             this.lblId.TabIndex = 2;
             // 
-            // numId
+            // cmbId
             // 
-            this.numId.Hexadecimal = true;
-            this.numId.Maximum = new decimal(new int[] {
-            255,
-            0,
-            0,
-            0});
-            this.numId.Location = new System.Drawing.Point(100, 44);
-            this.numId.Name = "numId";
-            this.numId.Size = new System.Drawing.Size(60, 25);
-            this.numId.TabIndex = 3;
+            this.cmbId.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmbId.Location = new System.Drawing.Point(100, 44);
+            this.cmbId.Name = "cmbId";
+            this.cmbId.Size = new System.Drawing.Size(60, 26);
+            this.cmbId.TabIndex = 3;
             // 
             // lblControl
             // 
@@ -235,17 +228,12 @@ namespace タイマーくん
             this.lblSpan.Size = new System.Drawing.Size(84, 18);
             this.lblSpan.TabIndex = 18;
             // 
-            // numSpan
+            // txtSpan
             // 
-            this.numSpan.Maximum = new decimal(new int[] {
-            999999,
-            0,
-            0,
-            0});
-            this.numSpan.Location = new System.Drawing.Point(100, 204);
-            this.numSpan.Name = "numSpan";
-            this.numSpan.Size = new System.Drawing.Size(80, 25);
-            this.numSpan.TabIndex = 19;
+            this.txtSpan.Location = new System.Drawing.Point(100, 204);
+            this.txtSpan.Name = "txtSpan";
+            this.txtSpan.Size = new System.Drawing.Size(80, 25);
+            this.txtSpan.TabIndex = 19;
             // 
             // cmbUnit
             // 
@@ -290,7 +278,7 @@ namespace タイマーくん
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.cmbUnit);
-            this.Controls.Add(this.numSpan);
+            this.Controls.Add(this.txtSpan);
             this.Controls.Add(this.lblSpan);
             this.Controls.Add(this.chkSat);
             this.Controls.Add(this.chkFri);
@@ -306,7 +294,7 @@ namespace タイマーくん
             this.Controls.Add(this.lblTime);
             this.Controls.Add(this.cmbControl);
             this.Controls.Add(this.lblControl);
-            this.Controls.Add(this.numId);
+            this.Controls.Add(this.cmbId);
             this.Controls.Add(this.lblId);
             this.Controls.Add(this.txtName);
             this.Controls.Add(this.lblName);
@@ -318,8 +306,6 @@ namespace タイマーくん
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "タイマー設定";
-            ((System.ComponentModel.ISupportInitialize)(this.numId)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numSpan)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -330,7 +316,7 @@ namespace タイマーくん
         private System.Windows.Forms.Label lblName;
         private System.Windows.Forms.TextBox txtName;
         private System.Windows.Forms.Label lblId;
-        private System.Windows.Forms.NumericUpDown numId;
+        private System.Windows.Forms.ComboBox cmbId;
         private System.Windows.Forms.Label lblControl;
         private System.Windows.Forms.ComboBox cmbControl;
         private System.Windows.Forms.Label lblTime;
@@ -346,7 +332,7 @@ namespace タイマーくん
         private System.Windows.Forms.CheckBox chkFri;
         private System.Windows.Forms.CheckBox chkSat;
         private System.Windows.Forms.Label lblSpan;
-        private System.Windows.Forms.NumericUpDown numSpan;
+        private System.Windows.Forms.TextBox txtSpan;
         private System.Windows.Forms.ComboBox cmbUnit;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;

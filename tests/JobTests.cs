@@ -57,7 +57,7 @@ namespace タイマーくん.Tests
                 App.Will(f =>
                 {
                     App.Find<TextBox>(f, "txtName").Text = "new";
-                    App.Find<NumericUpDown>(f, "numId").Value = 255;
+                    App.Find<ComboBox>(f, "cmbId").SelectedIndex = 255;
                     App.Find<ComboBox>(f, "cmbControl").SelectedIndex = 2;
                     App.Press(f, "OK");
                 });
@@ -84,7 +84,7 @@ namespace タイマーくん.Tests
                     answer,
                     f => { App.Find<ComboBox>(f, "cmbRepetition").SelectedIndex = 2; App.Press(f, "OK"); },
                     answer,
-                    f => { App.Find<NumericUpDown>(f, "numSpan").Value = 5; answer(f); });
+                    f => { App.Find<TextBox>(f, "txtSpan").Text = "5"; answer(f); });
                 app.Click("mnuNew_Click");
                 Assert.Equal(new[] { "message", "message", "dialog" }, seen);
                 Assert.Equal("5日毎", app.Timers.Single().繰返し);
