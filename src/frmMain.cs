@@ -250,6 +250,9 @@ namespace タイマーくん
             grdTimers.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             
             // * バインディング
+            // Mono makes the columns anew when the grid's handle is created, so the handle is made
+            // before binding, and the widths set below are kept.
+            IntPtr handle = grdTimers.Handle;
             _bs.DataSource = _timer_infos;
             grdTimers.DataSource = _bs;
             // These column names must match the display names of the TimerInfo properties, or the

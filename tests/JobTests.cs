@@ -26,6 +26,7 @@ namespace タイマーくん.Tests
                 DataGridViewRow row = app.Grid.Rows.Cast<DataGridViewRow>().Single();
                 Assert.Equal("a 0A 2030/01/02 03:04:05 Set なし",
                     string.Join(" ", row.Cells.Cast<DataGridViewCell>().Select(c => c.FormattedValue)));
+                Assert.Equal(140, app.Grid.Columns["時刻"].Width);
                 var clock = app.Get<Label>("lblTimer");
                 Assert.True(App.Wait(() => clock.Text == DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss")));
                 string first = clock.Text;
