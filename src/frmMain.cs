@@ -274,7 +274,9 @@ namespace タイマーくん
         private void _start_control()
         {
             // The thread is not a background thread, so it must be stopped through _stop_control
-            // for the process to exit.
+            // for the process to exit. It invokes onto this form, so the form's handle is made
+            // first.
+            IntPtr handle = this.Handle;
             _control = new Thread(_thread_control);
             _control.Start();
         }

@@ -31,6 +31,7 @@ namespace タイマーくん.Tests
             if (ini == null) File.Delete(IniFile);
             else File.WriteAllText(IniFile, ini);
             Form = new frmMain();
+            Thread.Sleep(100);  // a slow start: the control thread runs before the window shows
             Form.Show();
             Wait(() => false, 200);
         }

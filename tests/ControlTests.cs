@@ -21,7 +21,12 @@ namespace タイマーくん.Tests
             Board.sacomUsbIoOpen(0);
             Board.sacomUsbIoBit(0, 0, false);
             var past = new TimerInfo { Name = "past", ControlTime = DateTime.Now.AddSeconds(-1) };
-            using (var app = new App(App.Xml(past)))
+            var daily = new TimerInfo
+            {
+                Name = "past daily", ControlTime = DateTime.Now.AddDays(-1),
+                KindRepetition = TimerInfo.KIND_REPETITION.間隔, SpanCount = 1,
+            };
+            using (var app = new App(App.Xml(past, daily)))
             {
                 app.Add(new TimerInfo { Name = "on", ControlTime = DateTime.Now.AddSeconds(1) });
                 Assert.True(App.Wait(() => app.Log.Text != ""));
