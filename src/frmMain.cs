@@ -43,9 +43,10 @@ namespace タイマーくん
         // ****************************************
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The close button only hides the form to the tray, and the timers keep running. Only
-            // the Exit menu sets _force_close, and only then are the settings saved.
-            if (_force_close == false)
+            // The close button only hides the form to the tray, and the timers keep running. The
+            // Exit menu sets _force_close; then, or when Windows shuts down or logs off, the form
+            // closes and the settings are saved.
+            if (_force_close == false && e.CloseReason != CloseReason.WindowsShutDown)
             {   //  閉じるボタンが押された
                 e.Cancel = true;
                 this.Hide();

@@ -194,6 +194,11 @@ namespace タイマーくん.Tests
                 Assert.True(App.Wait(() => app.Log.Text.Contains("hidden[00]:Set")));
                 app.Click("mnuSet_Click");
                 Assert.True(app.Form.Visible);
+
+                var shutdown = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
+                app.Call("frmMain_FormClosing", app.Form, shutdown);
+                Assert.False(shutdown.Cancel);
+                Assert.Contains("<Name>hidden</Name>", File.ReadAllText(App.IniFile));
             }
         }
 
