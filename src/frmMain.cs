@@ -28,8 +28,8 @@ namespace タイマーくん
 
             // The About dialog is shown modally in startup mode, before the settings are read and
             // the control thread starts.
-            var From = new frmAbout(true);
-            From.ShowDialog();
+            var frm = new frmAbout(true);
+            frm.ShowDialog();
 
             timTime.Enabled = true;
 
@@ -162,8 +162,8 @@ namespace タイマーくん
         // ****************************************
         private void mnuVersion_Click(object sender, EventArgs e)
         {
-            var From = new frmAbout(false);
-            From.ShowDialog();
+            var frm = new frmAbout(false);
+            frm.ShowDialog();
         }
 
         // ****************************************
